@@ -15,7 +15,7 @@ public class PlayerController : MonoBehaviour
 
             // Checked before the increment, so the panel appears on the fifth pickup, while the
             // counter still shows 5.
-            if (contador.ToString() == "4") { 
+            if (contador == 4) { 
             
                 panelVictoria.SetActive(true);
                 // Pauses everything scaled by time, including movement and camera damping.
